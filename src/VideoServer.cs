@@ -25,8 +25,7 @@ LicenseInfo = new LicenseInfo("video2flash_sdk111", "<EncryptedLicenseParameters
 
     public string GetLicenseInfo()
     {
-        string licInfo = LicenseInfo.ToString();
-        return licInfo;
+        return LicenseInfo.ToString();
     }
 
     /// <summary>
