@@ -9,7 +9,7 @@ namespace Selvorix.Video
 /// </summary>
 public class VideoServer : IDisposable
 {
-    private Selvorix.Licensing.LicenseInfo LicenseInfo;
+    private LicenseInfo LicenseInfo;
 
     public VideoServer()
     {
